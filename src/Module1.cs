@@ -4,7 +4,7 @@ internal static unsafe void* vf(ulong size) {
     return malloc(size);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* malloc(ulong p0);
@@ -13,7 +13,7 @@ internal static unsafe void vg(void* pointer) {
     free(pointer);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void free(void* p0);
@@ -22,17 +22,17 @@ internal static unsafe void* vh(void* pointer, ulong size) {
     return realloc(pointer, size);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* realloc(void* p0, ulong p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int strncmp(sbyte* p0, sbyte* p1, ulong p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe double strtod(sbyte* p0, sbyte** p1);
@@ -121,7 +121,7 @@ internal static unsafe void xa(std.bw* self) {
     ala((autodesk.platform.core.@string.UTF8String*) self);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void ala(autodesk.platform.core.@string.UTF8String* p0);
@@ -146,37 +146,37 @@ internal static extern unsafe void akq(sdb.Value* p0);
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aks(sdb.Value* p0, void* p1, int p2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern int tolower(int p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern void _invalid_parameter_noinfo_noreturn();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern int __CxxQueryExceptionSize();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
@@ -326,685 +326,685 @@ internal static unsafe std.bu* aay(std.cy* self, ulong _Count) {
     return (std.bu*) result;
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void akt(autodesk.cloudplatform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.@string.UTF8String* aku(autodesk.cloudplatform.core.@string.UTF8String* p0, sbyte* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.@string.UTF8String* aku(autodesk.cloudplatform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.@string.UTF8String* aku(autodesk.cloudplatform.core.@string.UTF8String* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe sbyte* akv(autodesk.cloudplatform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.@string.UTF8String* akw(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool akx(autodesk.cloudplatform.package.Package* p0, autodesk.cloudplatform.package.AssetEntry* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.AssetEntry* aky(autodesk.cloudplatform.package.AssetEntry* p0, autodesk.cloudplatform.core.@string.UTF8String* p1, autodesk.cloudplatform.core.@string.UTF8String* p2, autodesk.cloudplatform.core.@string.UTF8String* p3, autodesk.cloudplatform.core.@string.UTF8String* p4, ulong p5, ulong p6, autodesk.cloudplatform.core.@string.UTF8String* p7);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void akz(autodesk.cloudplatform.package.AssetEntry* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.MaterialWriterStream* amf(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.SimpleMaterial* amg(autodesk.cloudplatform.package.SimpleMaterial* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amh(autodesk.cloudplatform.package.SimpleMaterial* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void ami(autodesk.cloudplatform.package.SimpleMaterial* p0, sbyte* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amj(autodesk.cloudplatform.package.SimpleMaterial* p0, autodesk.cloudplatform.package.SimpleMaterial.ColorType p1, autodesk.cloudplatform.package.SimpleMaterial.Color* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amk(autodesk.cloudplatform.package.SimpleMaterial* p0, autodesk.cloudplatform.package.SimpleMaterial.ScalarType p1, float p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.@string.UTF8String* aml(autodesk.cloudplatform.package.SimpleMaterial* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool amm(autodesk.cloudplatform.package.MaterialWriterStream* p0, autodesk.cloudplatform.core.@string.UTF8String* p1, autodesk.cloudplatform.core.@string.UTF8String* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool amn(autodesk.cloudplatform.package.MaterialWriterStream* p0, autodesk.cloudplatform.core.@string.UTF8String* p1, autodesk.cloudplatform.core.@string.UTF8String* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.aq* amt(autodesk.cloudplatform.core.math.aq* p0, autodesk.cloudplatform.core.math.aq* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.ao* amu(autodesk.cloudplatform.core.math.ao* p0, autodesk.cloudplatform.core.math.ao* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.ap* amv(autodesk.cloudplatform.core.math.ap* p0, float p1, float p2, float p3, float p4, float p5, float p6, float p7, float p8, float p9);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amw(autodesk.cloudplatform.core.math.ao* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.ao* amx(autodesk.cloudplatform.core.math.ao* p0, double p1, double p2, double p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amy(autodesk.cloudplatform.core.math.an* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.an* amz(autodesk.cloudplatform.core.math.an* p0, float p1, float p2, float p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void ana(autodesk.cloudplatform.core.math.fb* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.fb* anb(autodesk.cloudplatform.core.math.fb* p0, float p1, float p2, float p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void anc(autodesk.cloudplatform.core.math.am* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.am* ane(autodesk.cloudplatform.core.math.am* p0, double p1, double p2, double p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float* anf(autodesk.cloudplatform.core.math.aq* p0, int p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void ang(autodesk.cloudplatform.core.math.aq* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.aq* baf(autodesk.cloudplatform.core.math.aq* p0, autodesk.cloudplatform.core.math.aq* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float anh(autodesk.cloudplatform.core.math.aq* p0, autodesk.cloudplatform.core.math.aq* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.aq* ani(autodesk.cloudplatform.core.math.aq* p0, autodesk.cloudplatform.core.math.aq* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.aq* anj(autodesk.cloudplatform.core.math.aq* p0, float p1, float p2, float p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float ank(autodesk.cloudplatform.core.math.ar* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float anl(autodesk.cloudplatform.core.math.ar* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float anm(autodesk.cloudplatform.core.math.ar* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float* bag(autodesk.cloudplatform.core.math.aq* p0, int p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.IAffineTransform* ann(autodesk.cloudplatform.core.math.ap* p0, autodesk.cloudplatform.core.math.am* p1, float p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool ano(autodesk.cloudplatform.core.math.aq* p0, autodesk.cloudplatform.core.math.aq* p1, float p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.an* anp(autodesk.cloudplatform.core.math.aq* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe float anq(autodesk.cloudplatform.core.math.aq* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern float anr();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern void ans(float p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool ant(autodesk.cloudplatform.package.GeometryWriterStream* p0, sbyte* p1, uint p2, uint p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p5, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p6);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool anu(autodesk.cloudplatform.package.GeometryWriterStream* p0, autodesk.cloudplatform.package.fh* p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool anv(autodesk.cloudplatform.package.GeometryWriterStream* p0, sbyte* p1, uint p2, uint p3, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p4, float p5);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool anw(autodesk.cloudplatform.package.GeometryWriterStream* p0, autodesk.cloudplatform.package.fh* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool anx(autodesk.cloudplatform.package.GeometryWriterStream* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool any(autodesk.cloudplatform.package.GeometryWriterStream* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool anz(autodesk.cloudplatform.package.GeometryWriterStream* p0, float p1, float p2, float p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aoa(autodesk.cloudplatform.package.GeometryWriterStream* p0, float p1, float p2, float p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aob(autodesk.cloudplatform.package.GeometryWriterStream* p0, float p1, float p2, uint p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aoc(autodesk.cloudplatform.package.GeometryWriterStream* p0, uint p1, uint p2, uint p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aod(autodesk.cloudplatform.package.GeometryWriterStream* p0, uint p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aoe(autodesk.cloudplatform.package.GeometryWriterStream* p0, ulong p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.IAffineTransform* aof(autodesk.cloudplatform.package.InstanceTreeNode* p0, autodesk.cloudplatform.package.InstanceTreeNode.PathID* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.CameraDefinition* aog(autodesk.cloudplatform.package.CameraDefinition* p0, autodesk.cloudplatform.package.ICameraDefinition.Projection p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aoh(autodesk.cloudplatform.package.CameraDefinition* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aoi(autodesk.cloudplatform.package.CameraDefinition* p0, autodesk.cloudplatform.core.math.an* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aoj(autodesk.cloudplatform.package.CameraDefinition* p0, autodesk.cloudplatform.core.math.an* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aok(autodesk.cloudplatform.package.CameraDefinition* p0, autodesk.cloudplatform.core.math.fb* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aol(autodesk.cloudplatform.package.CameraDefinition* p0, float p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aom(autodesk.cloudplatform.package.CameraDefinition* p0, float p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aon(autodesk.cloudplatform.package.CameraDefinition* p0, float p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.Package* aoo(autodesk.cloudplatform.package.Package* p0, autodesk.cloudplatform.core.@string.UTF8String* p1, autodesk.cloudplatform.package.IReadFileMap* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aop(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aoq(autodesk.cloudplatform.package.Package* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1, autodesk.cloudplatform.package.Package.CompressionLevel p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aor(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.Metadata* aos(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.GeometryWriterStream* aot(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.InstanceTreeWriterStream* aou(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.CameraDefinitionWriterStream* aov(autodesk.cloudplatform.package.Package* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aow(autodesk.cloudplatform.package.InstanceTreeWriterStream* p0, autodesk.cloudplatform.package.InstanceTreeNode* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aox(autodesk.cloudplatform.package.CameraDefinitionWriterStream* p0, autodesk.cloudplatform.package.CameraDefinition* p1, uint* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.fh* aoy(autodesk.cloudplatform.package.fh* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.fh* aoy(autodesk.cloudplatform.package.fh* p0, autodesk.cloudplatform.core.math.an* p1, autodesk.cloudplatform.core.math.an* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aoz(autodesk.cloudplatform.package.fh* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.an* apa(autodesk.cloudplatform.package.fh* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.math.an* apb(autodesk.cloudplatform.package.fh* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.fh* apc(autodesk.cloudplatform.package.fh* p0, autodesk.cloudplatform.package.fh* p1, autodesk.cloudplatform.core.math.IAffineTransform* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.fh* apd(autodesk.cloudplatform.package.fh* p0, autodesk.cloudplatform.package.fh* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void ape(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apf(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.package.InstanceTreeNode.PathID* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apg(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.math.fb* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aph(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.math.fb* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void api(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.math.fb* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apj(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apk(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apl(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.math.ao* p1, autodesk.cloudplatform.core.math.ao* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apm(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.math.ao* p1, autodesk.cloudplatform.core.@string.UTF8String* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.CustomNumberProperty* apn(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.@string.UTF8String* p1, double p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.CustomNumberProperty* apo(autodesk.cloudplatform.package.Metadata* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.InstanceTreeNode* app(autodesk.cloudplatform.core.math.IAffineTransform* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool apq(autodesk.cloudplatform.package.InstanceTreeNode* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.InstanceTreeNode* apr(autodesk.cloudplatform.package.InstanceTreeNode* p0, autodesk.cloudplatform.core.math.IAffineTransform* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.InstanceTreeNode* aps(autodesk.cloudplatform.package.InstanceTreeNode* p0, autodesk.cloudplatform.core.math.IAffineTransform* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.InstanceTreeNode* apt(autodesk.cloudplatform.package.InstanceTreeNode* p0, autodesk.cloudplatform.core.math.IAffineTransform* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.package.InstanceTreeNode.PathID* apu(autodesk.cloudplatform.package.InstanceTreeNode* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apv(autodesk.cloudplatform.package.InstanceTreeNode* p0, ulong p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apw(autodesk.cloudplatform.package.InstanceTreeNode* p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool apx(autodesk.cloudplatform.package.InstanceTreeNode* p0, sbyte* p1, uint p2, autodesk.cloudplatform.package.InstanceTreeNode* p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool apy(autodesk.cloudplatform.package.InstanceTreeNode* p0, uint p1, autodesk.cloudplatform.package.InstanceTreeNode* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void apz(autodesk.cloudplatform.package.CustomNumberProperty* p0, double p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignObject* aqa(autodesk.cloudplatform.designdescription.DesignObject* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aqb(autodesk.cloudplatform.designdescription.DesignObject* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignObject* aqc(autodesk.cloudplatform.designdescription.DesignObject* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignObject* aqd(autodesk.cloudplatform.designdescription.DesignObject* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignObject* aqe(autodesk.cloudplatform.designdescription.DesignObject* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignObject* aqf(autodesk.cloudplatform.designdescription.DesignObject* p0, autodesk.cloudplatform.designdescription.DesignObject* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignObject* aqg(autodesk.cloudplatform.designdescription.DesignObject* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignDescription* aqh(autodesk.cloudplatform.designdescription.DesignDescription* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aqi(autodesk.cloudplatform.designdescription.DesignDescription* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignDescription* aqj(autodesk.cloudplatform.designdescription.DesignDescription* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignDescription* aqk(autodesk.cloudplatform.designdescription.DesignDescription* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignDescription* aql(autodesk.cloudplatform.designdescription.DesignDescription* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignDescription* aqm(autodesk.cloudplatform.designdescription.DesignDescription* p0, autodesk.cloudplatform.designdescription.DesignGraph* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aqn(autodesk.cloudplatform.designdescription.DesignDescription* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignGraph* aqo(autodesk.cloudplatform.designdescription.DesignGraph* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void aqp(autodesk.cloudplatform.designdescription.DesignGraph* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignGraph* aqq(autodesk.cloudplatform.designdescription.DesignGraph* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignGraph* aqr(autodesk.cloudplatform.designdescription.DesignGraph* p0, autodesk.cloudplatform.designdescription.DesignObject* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.designdescription.DesignGraph* aqs(autodesk.cloudplatform.designdescription.DesignGraph* p0, autodesk.cloudplatform.designdescription.DesignObject* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.cloudplatform.core.@string.UTF8String* aqt(autodesk.cloudplatform.core.@string.UTF8String* p0, autodesk.cloudplatform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* alb(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* alb(autodesk.platform.core.@string.UTF8String* p0, sbyte* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* alb(autodesk.platform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* alb(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.WideString* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe sbyte* alc(autodesk.platform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool ald(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe sbyte* ale(autodesk.platform.core.@string.UTF8String* p0);
@@ -1107,12 +1107,12 @@ internal static extern unsafe long ama(pdb.PropertyTable* p0, long p1, sbyte* p2
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amb(pdb.PropertyTable* p0, pdb.ExternalReferenceMap* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amd(sbyte* p0);
@@ -1145,7 +1145,7 @@ internal static unsafe void abt(std.ee* self) {
     abw(self);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
@@ -1186,7 +1186,7 @@ internal static unsafe void acr(std.eo* self) {
     acs((std.ep*) self);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
@@ -1199,22 +1199,22 @@ internal static Autodesk.Revit.DB.XYZ acx(Autodesk.Revit.DB.BoundingBoxXYZ bbox)
     return bbox.Transform.OfPoint(point);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe ulong strnlen(sbyte* p0, ulong p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
@@ -1420,18 +1420,18 @@ internal static void adz(ref string strUnresolved, ref string strResolved, strin
     }
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe char* ard(autodesk.platform.core.@string.WideString* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool are(char* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void arf(sbyte* p0);
@@ -1495,12 +1495,12 @@ internal static unsafe void aex(std.fy* self) {
 internal static unsafe void afu(autodesk.platform.assets.IPropertyConstTable.IProperty** _First, autodesk.platform.assets.IPropertyConstTable.IProperty** _Last, std.gn* _Al) {
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.WideString* amq(autodesk.platform.core.@string.WideString* p0, char* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.WideString* amq(autodesk.platform.core.@string.WideString* p0, autodesk.platform.core.@string.UTF8String* p1);
@@ -1525,7 +1525,7 @@ internal static unsafe std.gc* agd(std.gk* self, ulong _Count) {
     return (std.gc*) result;
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe sbyte* amo(autodesk.platform.core.@string.UTF8String* p0);
@@ -1582,17 +1582,17 @@ internal static unsafe void agk(std.hb* self) {
     agn((std.gy*) self);
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void amp(autodesk.platform.core.@string.WideString* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.assets.IAssetLibraryManager* amr();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void ams(autodesk.platform.core.@string.IString* p0);
@@ -1657,60 +1657,60 @@ internal static unsafe autodesk.platform.core.@string.UTF8String* aif(std.go* se
     return (autodesk.platform.core.@string.UTF8String*) result;
 }
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* aqu(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe ulong aqv(autodesk.platform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool aqw(autodesk.platform.core.@string.UTF8String* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int aqx(autodesk.platform.core.@string.UTF8String* p0, sbyte* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int aqy(autodesk.platform.core.@string.UTF8String* p0, sbyte* p1, ulong p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int aqy(autodesk.platform.core.@string.UTF8String* p0, sbyte p1, ulong p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* aqz(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.UTF8String* p1, ulong p2, int p3);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe autodesk.platform.core.@string.UTF8String* ara(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.UTF8String* p1, autodesk.platform.core.@string.UTF8String* p2);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool arb(autodesk.platform.core.@string.UTF8String* p0, sbyte* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static extern unsafe bool arb(autodesk.platform.core.@string.UTF8String* p0, autodesk.platform.core.@string.UTF8String* p1);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1819,7 +1819,7 @@ internal static void air(System.EventHandler handler) {
 [System.Security.SecuritySafeCritical]
 [System.Diagnostics.DebuggerStepThrough]
 internal static unsafe hl* aka(hl* self) {
-    nint handle = (nint) System.Runtime.InteropServices.GCHandle.Alloc(null);
+    System.IntPtr handle = (System.IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(null);
     *(long*) self = (long) handle.ToPointer();
     return self;
 }
@@ -1852,37 +1852,37 @@ internal static extern void __security_init_cookie();
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* _getFiberPtrId();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern void _cexit();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern void Sleep(uint p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern void abort();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void** __current_exception_context();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern void terminate();
 
-[System.Runtime.InteropServices.DllImport("", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+[System.Runtime.InteropServices.DllImport("RevitLMVTKInteropNative", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void** __current_exception();
@@ -2047,7 +2047,7 @@ internal static unsafe void ajw(d.LanguageSupport* self) {
 
 [System.Security.SecuritySafeCritical]
 internal static unsafe string ajx(hl* self) {
-    nint handlePointer = new nint(*(long*) self);
+    System.IntPtr handlePointer = new System.IntPtr(*(long*) self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) handlePointer;
     return (string) handle.Target;
 }
@@ -2055,7 +2055,7 @@ internal static unsafe string ajx(hl* self) {
 [System.Diagnostics.DebuggerStepThrough]
 [System.Security.SecurityCritical]
 internal static unsafe hl* ajy(hl* self, string t) {
-    nint handlePointer = new nint(*(long*) self);
+    System.IntPtr handlePointer = new System.IntPtr(*(long*) self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) handlePointer;
     handle.Target = t;
     return self;
@@ -2064,7 +2064,7 @@ internal static unsafe hl* ajy(hl* self, string t) {
 [System.Security.SecurityCritical]
 [System.Diagnostics.DebuggerStepThrough]
 internal static unsafe void ajz(hl* self) {
-    nint handlePointer = new nint(*(long*) self);
+    System.IntPtr handlePointer = new System.IntPtr(*(long*) self);
     System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) handlePointer;
     handle.Free();
     *(long*) self = 0L;
@@ -2074,7 +2074,7 @@ internal static unsafe void ajz(hl* self) {
 [System.Security.SecurityCritical]
 internal static unsafe System.ValueType akc() {
     if (uz != null) {
-        nint handlePointer = new nint(uz);
+        System.IntPtr handlePointer = new System.IntPtr(uz);
         return (System.ValueType) System.Runtime.InteropServices.GCHandle.FromIntPtr(handlePointer);
     }
 
@@ -2145,7 +2145,7 @@ internal static unsafe int _initatexit_m() {
     bool flag = true;
     int result = 0;
     if (akk() == flag) {
-        nint buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+        System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
         ux = (delegate*<void>*) EncodePointer(buffer.ToPointer());
         vb = ux;
         uy = 32UL;
@@ -2161,7 +2161,7 @@ internal static unsafe int _initatexit_app_domain() {
     bool flag = true;
     int result;
     if (akk() == flag) {
-        nint buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+        System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
         __onexitbegin_app_domain = (delegate*<void>*) EncodePointer(buffer.ToPointer());
         __onexitend_app_domain = __onexitbegin_app_domain;
         __exit_list_size_app_domain = 32UL;
@@ -2182,7 +2182,7 @@ internal static System.ModuleHandle akm() {
 [System.Security.SecurityCritical]
 [System.Diagnostics.DebuggerStepThrough]
 internal static unsafe delegate*<void*> akn(delegate*<void*> methodToken) {
-    nint functionPointer;
+    System.IntPtr functionPointer;
     System.RuntimeMethodHandle runtimeMethodHandle;
     System.ModuleHandle moduleHandle = akm();
     runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int) (nint) methodToken);

@@ -1,9 +1,7 @@
 using System;
 using Autodesk.Revit.DB;
 using ExtractorToolkitInterop;
-using ExtractorUtility;
 using log4net;
-using ExtractorUtility.ExtractorRevit.Model;
 namespace RVT2LMV
 {
   public class Converter

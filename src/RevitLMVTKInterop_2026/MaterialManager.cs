@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Autodesk;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Visual;
-using Autodesk.Revit.DB.IFC;
 using autodesk;
 using autodesk.platform;
 using autodesk.platform.assets;
@@ -30,8 +29,8 @@ public partial class MaterialManager : IDisposable
         if (null != m_pConnectedAssetCache)
         {
           std.ef* pUnorderedMap = (std.ef*)m_pConnectedAssetCache;
-          std__ef__ef(pUnorderedMap);
-          delete(pUnorderedMap);
+          Module1.aby(pUnorderedMap);
+          Module1.delete(pUnorderedMap);
           m_pConnectedAssetCache = null;
         }
 

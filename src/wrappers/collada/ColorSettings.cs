@@ -50,7 +50,7 @@ namespace RVT2LMV
         public override string ToString()
         {
             StringBuilder sb = new StringBuilder();
-            if (m_color.Validate())
+            if (Module1.aik(m_color))
             {
                 string blue = m_color.Blue.ToString();
                 string green = m_color.Green.ToString();
@@ -69,7 +69,7 @@ namespace RVT2LMV
                 return false;
             }
             Autodesk.Revit.DB.Color surfaceColor = ovgs.SurfaceForegroundPatternColor;
-            if (!surfaceColor.Validate() && !Convert.ToBoolean((byte)ovgs.Transparency))
+            if (!Module1.aik(surfaceColor) && !Convert.ToBoolean((byte)ovgs.Transparency))
             {
                 colorSettings = null;
                 return false;
@@ -80,7 +80,7 @@ namespace RVT2LMV
 
         static public bool operator ==(ColorSettings cs1, ColorSettings cs2)
         {
-            return (object)cs1 != null &&
+            return (object)cs1 == null ? (object)cs2 == null :
                 (object)cs2 != null &&
                 (cs1.Equals(cs2) ||
                 (cs1.m_transparency == cs2.m_transparency && Equals(cs1.m_color, cs2.m_color)));
