@@ -7,6 +7,8 @@ namespace RVT2LMV
     /// </summary>
     public unsafe void Finish()
     {
+      if (m_libMgr != null && m_assetLib != null)
+        m_libMgr->UnloadLibrary(m_assetLib);
       m_assetLib = null;
       m_libMgr = null;
     }

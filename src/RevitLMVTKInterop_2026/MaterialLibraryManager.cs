@@ -138,7 +138,22 @@ namespace RVT2LMV
 
     #region Public Members
 
+    /// <summary>
+    /// Prepare the material library at the folder: its override configuration folder, loaded into the asset library manager.
+    /// </summary>
+    /// <param name="systemLibraryFolderPath">The root directory of Protein Material Library.</param>
+    /// <returns>True if the library is prepared, false for an empty or missing folder.</returns>
+    public unsafe bool Initialize(string systemLibraryFolderPath)
+    {
+      string overrideConfigFolder = PrepareProteinMaterialLibraryOverrideConfigFolder(systemLibraryFolderPath);
+      if (overrideConfigFolder == null)
+        return false;
 
+      m_libMgr = autodesk.platform.assets.IAssetLibraryManager.Get();
+      m_assetLib = m_libMgr->LoadLibrary(overrideConfigFolder);
+      System.GC.KeepAlive(this);
+      return true;
+    }
 
     #endregion Public Members
 

@@ -75,20 +75,68 @@ namespace RVT2LMV
     #region Advanced Material
 
     /// <summary>
-    /// Add the material of an appearance asset, once for each asset.
+    /// The asset instances of the connected assets, released with the property cache.
     /// </summary>
-    public void AddMaterial(ElementId matId, Autodesk.Revit.DB.Visual.Asset asset)
+    private List<IntPtr> m_connectedAssetInstances = new List<IntPtr>();
+
+    /// <summary>
+    /// Add the material of an appearance asset, once for each asset: the asset's properties and those of its connected assets.
+    /// </summary>
+    public unsafe void AddMaterial(ElementId matId, Autodesk.Revit.DB.Visual.Asset asset)
     {
-      throw new NotImplementedException("Advanced materials");
+      if (m_materialKeys.TryGetValue(asset.Name, out m_currentIndex))
+        return;
+
+      Dictionary<string, object> properties = new Dictionary<string, object>();
+      AddAssetProperties(asset, null, string.Empty, properties);
+      m_currentIndex = (int)m_package->AddMaterial(asset.Name, properties);
+      m_materialKeys[asset.Name] = m_currentIndex;
+      m_materialCount++;
+    }
+
+    private unsafe void AddAssetProperties(Autodesk.Revit.DB.Visual.Asset asset, IAssetInstance* pAssetInstance, string prefix, IDictionary<string, object> properties)
+    {
+      for (int i = 0; i < asset.Size; i++)
+      {
+        Autodesk.Revit.DB.Visual.AssetProperty property = asset[i];
+        string name = prefix + property.Name;
+        if (property.Name == Autodesk.Revit.DB.Visual.UnifiedBitmap.UnifiedbitmapBitmap && pAssetInstance != null)
+        {
+          // The texture, as the package holds it; one that can't be found is left out.
+          string strUnresolved = (string)property.Value;
+          string strResolved = pAssetInstance->ResolveFile(strUnresolved);
+          Module1.aea(ref strUnresolved, ref strResolved, m_rootDir, true);
+          if (System.IO.File.Exists(strResolved))
+            properties[name] = m_package->AddAsset(strResolved);
+          else
+            Log.WarnFormat("Texture not found: {0}", property.Value);
+        }
+        else if (property.Value != null)
+        {
+          properties[name] = property.Value;
+        }
+
+        for (int j = 0; j < property.NumberOfConnectedProperties; j++)
+        {
+          Autodesk.Revit.DB.Visual.Asset connectedAsset = property.GetConnectedProperty(j) as Autodesk.Revit.DB.Visual.Asset;
+          if (connectedAsset != null)
+            AddAssetProperties(connectedAsset, getConnectedAssetInstance(connectedAsset), name + "/", properties);
+        }
+      }
     }
 
     private unsafe IAssetInstance* initAssetInstance(string assetName)
     {
-      throw new NotImplementedException("Advanced materials");
+      IAssetInstance* pAssetInstance = IAssetLibraryManager.Get()->CreateAssetInstance(assetName);
+      m_connectedAssetInstances.Add((IntPtr)pAssetInstance);
+      return pAssetInstance;
     }
 
-    private void releaseConnectedPropertyCache()
+    private unsafe void releaseConnectedPropertyCache()
     {
+      foreach (IntPtr pAssetInstance in m_connectedAssetInstances)
+        IAssetLibraryManager.Get()->ReleaseAssetInstance((IAssetInstance*)pAssetInstance);
+      m_connectedAssetInstances.Clear();
     }
 
     #endregion
