@@ -70,6 +70,24 @@ public class ExportTests
     }
 
     [Fact]
+    public void AMeshOfMoreThan65535VerticesIsWrittenInParts()
+    {
+        Document doc = new Document("/models/a.rvt");
+        XYZ[] points = Enumerable.Range(0, 70002).Select(i => new XYZ(i, i % 3, 0)).ToArray();
+        PolymeshFacet[] facets = Enumerable.Range(0, 23334).Select(i => new PolymeshFacet(3 * i, 3 * i + 1, 3 * i + 2)).ToArray();
+        Model.Add(doc, new Element("Terrain"), Model.Solid(new Face(
+            new Mesh(points, facets, new[] { new XYZ(0, 0, 1) }, DistributionOfNormals.OnePerFace, new UV[0]), ElementId.InvalidElementId)));
+        View3D view = doc.Add(new View3D("{3D}"));
+
+        Package package = Model.Export(doc, view);
+
+        JToken[] parts = package.Node("Terrain")["fragments"].Select(package.Geometry).ToArray();
+        Assert.Equal(new[] { 65535 * 3, 4467 * 3 }, parts.Select(p => p["positions"].Count()));
+        Assert.Equal(new[] { 0, 1, 2 }, parts[1]["indices"].Take(3).Select(i => (int)i));
+        Assert.Equal(65535f, (float)parts[1]["positions"][0]);
+    }
+
+    [Fact]
     public void AnElementWhoseGeometryFailsIsReportedAndTheExportGoesOn()
     {
         Document doc = new Document("/models/a.rvt");

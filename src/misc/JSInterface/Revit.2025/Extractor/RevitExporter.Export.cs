@@ -251,9 +251,12 @@ namespace RVT2LMV
 				IList<GeometryData> geometries;
 				if (!isShared || !symbolData.GeoData.TryGetValue((int)mesh.Key, out geometries))
 				{
-					geometries = new List<GeometryData> { WriteMesh(mesh.Value.GetVertices().Select(v => new XYZ(v.X, v.Y, v.Z)).ToList(), mesh.Value.GetNormals(), mesh.Value.GetUvs(), mesh.Value.GetFacets()) };
+					geometries = WriteMeshes(mesh.Value);
 					if (isShared)
-						symbolData.AddGeometryData((int)mesh.Key, geometries[0]);
+					{
+						foreach (GeometryData geometry in geometries)
+							symbolData.AddGeometryData((int)mesh.Key, geometry);
+					}
 				}
 				foreach (GeometryData geometry in geometries)
 					WriteFragment(pNode, geometry, mesh.Key, fragmentTransform, worldTransform);
@@ -282,6 +285,31 @@ namespace RVT2LMV
 
 			foreach (InstanceGeometry subInstance in instanceGeometry.SubInstances)
 				WriteInstanceGeometry(pNode, subInstance, transform, linkTransform);
+		}
+
+		/// <summary>
+		/// Write a mesh: one of more than MaxMeshIndexSize vertices is written in parts.
+		/// </summary>
+		private IList<GeometryData> WriteMeshes(TriMesh mesh)
+		{
+			IList<Double3> vertices = mesh.GetVertices(), normals = mesh.GetNormals();
+			IList<ExtractorToolkitInterop.UV> uvs = mesh.GetUvs();
+			IList<Int3> facets = mesh.GetFacets();
+			List<GeometryData> geometries = new List<GeometryData>();
+			for (int start = 0; start < facets.Count;)
+			{
+				Dictionary<int, int> partIndices = new Dictionary<int, int>();
+				List<Int3> partFacets = new List<Int3>();
+				Func<int, int> index = i => partIndices.ContainsKey(i) ? partIndices[i] : (partIndices[i] = partIndices.Count);
+				while (start < facets.Count && partIndices.Count + 3 <= MaxMeshIndexSize)
+				{
+					Int3 facet = facets[start++];
+					partFacets.Add(new Int3(index(facet.A), index(facet.B), index(facet.C)));
+				}
+				IList<int> points = partIndices.OrderBy(p => p.Value).Select(p => p.Key).ToList();
+				geometries.Add(WriteMesh(points.Select(i => new XYZ(vertices[i].X, vertices[i].Y, vertices[i].Z)).ToList(), points.Select(i => normals[i]).ToList(), points.Select(i => uvs[i]).ToList(), partFacets));
+			}
+			return geometries;
 		}
 
 		private unsafe GeometryData WriteMesh(IList<XYZ> vertices, IList<Double3> normals, IList<ExtractorToolkitInterop.UV> uvs, IList<Int3> facets)
