@@ -107,8 +107,7 @@ namespace d
     }
     public class ModuleLoadExceptionHandlerException : ModuleLoadException
     {
-        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException) { NestedException = nestedException; }
-        public Exception NestedException { get; }
+        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException) { }
     }
     public class ModuleUninitializer
     {

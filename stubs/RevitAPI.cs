@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB
         public void SetFormatOptions(ForgeTypeId spec, FormatOptions options) { m_options[spec] = options; }
     }
 
-    public class Document : IDisposable
+    public class Document
     {
         private readonly List<Element> m_elements = new List<Element>();
         private readonly Units m_units = new Units();
@@ -76,12 +76,10 @@ namespace Autodesk.Revit.DB
         public Document(string pathName)
         {
             PathName = pathName;
-            Title = System.IO.Path.GetFileNameWithoutExtension(pathName);
             m_units.SetFormatOptions(SpecTypeId.Length, new FormatOptions(UnitTypeId.Feet));
         }
 
         public string PathName { get; }
-        public string Title { get; }
         public IEnumerable<Element> Elements => m_elements;
 
         /// <summary>Stand-in: gives the element its id and unique id in this document.</summary>
@@ -96,7 +94,6 @@ namespace Autodesk.Revit.DB
 
         public Element GetElement(ElementId id) => m_elements.FirstOrDefault(e => e.Id == id);
         public Units GetUnits() => m_units;
-        public void Dispose() { }
     }
 
     public class Category
@@ -265,12 +262,11 @@ namespace Autodesk.Revit.DB
 
     public class OverrideGraphicSettings
     {
-        public bool IsSurfaceForegroundPatternVisible { get; private set; } = true;
-        public bool IsSurfaceBackgroundPatternVisible { get; private set; } = true;
+        public bool IsSurfaceForegroundPatternVisible { get; } = true;
+        public bool IsSurfaceBackgroundPatternVisible { get; } = true;
         public Color SurfaceForegroundPatternColor { get; private set; } = Color.InvalidColorValue;
-        public Color SurfaceBackgroundPatternColor { get; private set; } = Color.InvalidColorValue;
+        public Color SurfaceBackgroundPatternColor { get; } = Color.InvalidColorValue;
         public int Transparency { get; private set; }
-        public OverrideGraphicSettings SetSurfaceForegroundPatternVisible(bool visible) { IsSurfaceForegroundPatternVisible = visible; return this; }
         public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color color) { SurfaceForegroundPatternColor = color; return this; }
         public OverrideGraphicSettings SetSurfaceTransparency(int transparency) { Transparency = transparency; return this; }
     }
@@ -425,14 +421,12 @@ namespace Autodesk.Revit.DB
 
     public class Line : Curve
     {
-        private readonly bool m_isBound;
         private readonly double m_length;
-        private Line(XYZ origin, XYZ direction, double length, bool isBound) { Origin = origin; Direction = direction; m_length = length; m_isBound = isBound; }
-        public static Line CreateBound(XYZ start, XYZ end) => new Line(start, (end - start).Normalize(), (end - start).GetLength(), true);
-        public static Line CreateUnbound(XYZ origin, XYZ direction) => new Line(origin, direction.Normalize(), 0, false);
+        private Line(XYZ origin, XYZ direction, double length) { Origin = origin; Direction = direction; m_length = length; }
+        public static Line CreateBound(XYZ start, XYZ end) => new Line(start, (end - start).Normalize(), (end - start).GetLength());
         public XYZ Origin { get; }
         public XYZ Direction { get; }
-        public override bool IsBound => m_isBound;
+        public override bool IsBound => true;
         public override double GetEndParameter(int index) => index == 0 ? 0 : m_length;
         public override XYZ Evaluate(double parameter, bool normalized) => Origin + Direction * (normalized ? parameter * m_length : parameter);
         public override IList<XYZ> Tessellate() => new List<XYZ> { Evaluate(0, true), Evaluate(1, true) };
@@ -561,12 +555,7 @@ namespace Autodesk.Revit.DB
         public Visual.Asset GetAppearanceOverride() => m_override;
     }
 
-    public class FaceNode
-    {
-        private readonly Face m_face;
-        public FaceNode(Face face) { m_face = face; }
-        public Face GetFace() => m_face;
-    }
+    public class FaceNode { }
 
     public class CurveNode
     {
@@ -666,7 +655,7 @@ namespace Autodesk.Revit.DB
                 {
                     for (int i = 0; i < solid.Faces.Size; i++)
                     {
-                        FaceNode faceNode = new FaceNode(solid.Faces[i]);
+                        FaceNode faceNode = new FaceNode();
                         m_context.OnMaterial(CreateMaterialNode(document, solid.Faces[i].MaterialElementId));
                         if (m_context.OnFaceBegin(faceNode) == RenderNodeAction.Proceed)
                             m_context.OnPolymesh(new PolymeshTopology(solid.Faces[i].Triangulate()));
