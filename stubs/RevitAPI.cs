@@ -153,7 +153,7 @@ namespace Autodesk.Revit.DB
 
     public class Material : Element
     {
-        public Material(string name, Color color, int transparency) : base(name) { Color = color; Transparency = transparency; }
+        public Material(string name, Color color, int transparency) : base(name) { Color = color; Transparency = transparency; Appearance = new Visual.Asset(name); }
         public Color Color { get; }
         public int Transparency { get; }
         public Visual.Asset Appearance { get; set; }
