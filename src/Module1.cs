@@ -1251,10 +1251,10 @@ internal static Autodesk.Revit.DB.Plane acz(Autodesk.Revit.DB.BoundingBoxXYZ bbo
     }
 
     normal = normal.Multiply(sign);
-    Autodesk.Revit.DB.Transform inverse;
-    inverse = bbox.Transform.Inverse;
-    origin = inverse.OfPoint(origin);
-    normal = inverse.OfVector(normal);
+    Autodesk.Revit.DB.Transform transform;
+    transform = bbox.Transform;
+    origin = transform.OfPoint(origin);
+    normal = transform.OfVector(normal);
     return Autodesk.Revit.DB.Plane.CreateByNormalAndOrigin(normal, origin);
 }
 
@@ -1409,6 +1409,9 @@ internal static void adz(ref string strUnresolved, ref string strResolved, strin
                 rect = new System.Drawing.Rectangle(0, 0, width, height);
                 System.Drawing.Image converted = bitmap.Clone(rect, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 converted.Save(targetPath);
+                converted.Dispose();
+                bitmap.Dispose();
+                image.Dispose();
                 mapping = new System.Collections.Generic.KeyValuePair<string, string>(System.IO.Path.Combine(directoryName, string.Concat(string.Format("{0}-{1}", fileNameWithoutExtension, suffix), ext)), targetPath);
                 h.Globals.userSuppliedMat[strUnresolved] = mapping;
                 strResolved = mapping.Value;

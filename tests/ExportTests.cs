@@ -111,15 +111,18 @@ public class ExportTests
         Element a = Model.Box(doc, "A", 0, brick.Id);
         Element b = Model.Box(doc, "B", 2);
         Model.Box(doc, "C", 4, brick.Id);
+        Element d = Model.Box(doc, "D", 6, doc.Add(new Material("Glass", new Color(100, 150, 250), 50)).Id);
         View3D view = doc.Add(new View3D("{3D}"));
         OverrideGraphicSettings red = new OverrideGraphicSettings().SetSurfaceForegroundPatternColor(new Color(255, 0, 0));
         view.SetElementOverrides(a.Id, red);
         view.SetElementOverrides(b.Id, red);
+        view.SetElementOverrides(d.Id, red);
 
         Package package = Model.Export(doc, view);
 
-        Assert.Equal(4, package.Materials.Count);
+        Assert.Equal(5, package.Materials.Count);
         Assert.Equal((int)package.Node("A")["fragments"][0]["material"], (int)package.Node("B")["fragments"][0]["material"]);
         Assert.Equal(new[] { 1f, 0, 0 }, package.Material(package.Node("B")["fragments"][0])["properties"]["color"].Select(c => (float)c));
+        Assert.Equal(0.5f, (float)package.Material(package.Node("D")["fragments"][0])["properties"]["transparency"]);
     }
 }

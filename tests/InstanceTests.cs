@@ -81,4 +81,13 @@ public class InstanceTests
         Assert.Throws<ArgumentException>(() => parent.AddSubInstance(new InstanceGeometry(2)));
         Assert.Equal(1, parent.SubInstanceCount);
     }
+
+    [Fact]
+    public void DisposingASubInstanceLeavesItsParent()
+    {
+        InstanceGeometry parent = new InstanceGeometry(7), child = new InstanceGeometry(0);
+        parent.AddSubInstance(child);
+        child.Dispose();
+        Assert.Equal(1, parent.SubInstanceCount);
+    }
 }

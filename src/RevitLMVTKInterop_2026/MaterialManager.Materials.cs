@@ -38,6 +38,8 @@ namespace RVT2LMV
       {
         bool hasColor = Module1.aik(colorSettings.GetColor());
         string vgKey = hasColor ? colorSettings.ToString() : string.Format("{0}_{1}", matId, colorSettings);
+        if (hasColor && !Module1.ail(colorSettings.GetTransparency()))
+          vgKey = string.Format("{0}_{1}", vgKey, node.Transparency);
         if (!m_vgKey2MatIndex.TryGetValue(vgKey.GetHashCode(), out m_currentIndex))
         {
           Color color = hasColor ? colorSettings.GetColor() : node.Color;

@@ -386,7 +386,7 @@ namespace RVT2LMV
           disposableMesh.Dispose();
         }
         if (null != m_parentGeometry)
-          m_parentGeometry.Dispose();
+          m_parentGeometry = null;
       }
 
       System.GC.KeepAlive(this);
