@@ -385,8 +385,7 @@ namespace RVT2LMV
         {
           disposableMesh.Dispose();
         }
-        if (null != m_parentGeometry)
-          m_parentGeometry = null;
+        m_parentGeometry = null;
       }
 
       System.GC.KeepAlive(this);
