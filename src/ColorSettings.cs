@@ -50,7 +50,7 @@ namespace RVT2LMV
         public override string ToString()
         {
             StringBuilder sb = new StringBuilder();
-            if (Module1.aik(m_color))
+            if (Module1.IsColorValid(m_color))
             {
                 string blue = m_color.Blue.ToString();
                 string green = m_color.Green.ToString();
@@ -69,7 +69,7 @@ namespace RVT2LMV
                 return false;
             }
             Autodesk.Revit.DB.Color surfaceColor = ovgs.SurfaceForegroundPatternColor;
-            if (!Module1.aik(surfaceColor) && !Convert.ToBoolean((byte)ovgs.Transparency))
+            if (!Module1.IsColorValid(surfaceColor) && !Convert.ToBoolean((byte)ovgs.Transparency))
             {
                 colorSettings = null;
                 return false;

@@ -36,14 +36,14 @@ namespace RVT2LMV
       ColorSettings colorSettings;
       if (m_vgOverridesManager.TryGetOverrideColor(doc, curElemId, out colorSettings))
       {
-        bool hasColor = Module1.aik(colorSettings.GetColor());
+        bool hasColor = Module1.IsColorValid(colorSettings.GetColor());
         string vgKey = hasColor ? colorSettings.ToString() : string.Format("{0}_{1}", matId, colorSettings);
-        if (hasColor && !Module1.ail(colorSettings.GetTransparency()))
+        if (hasColor && !Module1.HasTransparency(colorSettings.GetTransparency()))
           vgKey = string.Format("{0}_{1}", vgKey, node.Transparency);
         if (!m_vgKey2MatIndex.TryGetValue(vgKey.GetHashCode(), out m_currentIndex))
         {
           Color color = hasColor ? colorSettings.GetColor() : node.Color;
-          float transparency = Module1.ail(colorSettings.GetTransparency()) ? colorSettings.GetTransparency() / 100.0f : (float)node.Transparency;
+          float transparency = Module1.HasTransparency(colorSettings.GetTransparency()) ? colorSettings.GetTransparency() / 100.0f : (float)node.Transparency;
           m_currentIndex = WriteSimpleMaterial(vgKey, color.Red / 255.0f, color.Green / 255.0f, color.Blue / 255.0f, transparency);
           m_vgKey2MatIndex[vgKey.GetHashCode()] = m_currentIndex;
         }
@@ -107,7 +107,7 @@ namespace RVT2LMV
           // The texture, as the package holds it; one that can't be found is left out.
           string strUnresolved = (string)property.Value;
           string strResolved = pAssetInstance->ResolveFile(strUnresolved);
-          Module1.aea(ref strUnresolved, ref strResolved, m_rootDir, true);
+          Module1.ResolveTexturePath(ref strUnresolved, ref strResolved, m_rootDir, true);
           if (System.IO.File.Exists(strResolved))
             properties[name] = m_package->AddAsset(strResolved);
           else

@@ -1191,7 +1191,7 @@ internal static unsafe void acr(std.eo* self) {
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
-internal static Autodesk.Revit.DB.XYZ acx(Autodesk.Revit.DB.BoundingBoxXYZ bbox) {
+internal static Autodesk.Revit.DB.XYZ GetBoundingBoxCenter(Autodesk.Revit.DB.BoundingBoxXYZ bbox) {
     Autodesk.Revit.DB.XYZ minPoint = bbox.get_Bounds(0);
     Autodesk.Revit.DB.XYZ point;
     Autodesk.Revit.DB.XYZ maxPoint = bbox.get_Bounds(1);
@@ -1219,7 +1219,7 @@ internal static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
-internal static Autodesk.Revit.DB.Plane acz(Autodesk.Revit.DB.BoundingBoxXYZ bbox, int dim, int idx) {
+internal static Autodesk.Revit.DB.Plane GetBoundingBoxFacePlane(Autodesk.Revit.DB.BoundingBoxXYZ bbox, int dim, int idx) {
     Autodesk.Revit.DB.XYZ normal;
     Autodesk.Revit.DB.XYZ origin = null;
     normal = null;
@@ -1260,7 +1260,7 @@ internal static Autodesk.Revit.DB.Plane acz(Autodesk.Revit.DB.BoundingBoxXYZ bbo
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool ada(Autodesk.Revit.DB.Line line, double param) {
+internal static bool IsParameterInLineBounds(Autodesk.Revit.DB.Line line, double param) {
     if (!((Autodesk.Revit.DB.Curve)line).IsBound) {
         return true;
     }
@@ -1279,7 +1279,7 @@ internal static bool ada(Autodesk.Revit.DB.Line line, double param) {
     return (byte) result != 0;
 }
 
-internal static Autodesk.Revit.DB.XYZ adb(Autodesk.Revit.DB.Plane plane, Autodesk.Revit.DB.Line line) {
+internal static Autodesk.Revit.DB.XYZ IntersectPlaneWithLine(Autodesk.Revit.DB.Plane plane, Autodesk.Revit.DB.Line line) {
     Autodesk.Revit.DB.XYZ origin = plane.Origin;
     double numerator;
     Autodesk.Revit.DB.XYZ normal = plane.Normal;
@@ -1294,14 +1294,14 @@ internal static Autodesk.Revit.DB.XYZ adb(Autodesk.Revit.DB.Plane plane, Autodes
         return null;
     }
 
-    if (!ada(line, numerator / denominator)) {
+    if (!IsParameterInLineBounds(line, numerator / denominator)) {
         return null;
     }
 
     return ((Autodesk.Revit.DB.Curve)line).Evaluate(numerator / denominator, false);
 }
 
-internal static void adc(Autodesk.Revit.DB.BoundingBoxXYZ bbox, double extendValue) {
+internal static void ExpandBoundingBox(Autodesk.Revit.DB.BoundingBoxXYZ bbox, double extendValue) {
     Autodesk.Revit.DB.XYZ maxPoint;
     Autodesk.Revit.DB.XYZ minPoint = bbox.get_Bounds(0);
     maxPoint = bbox.get_Bounds(1);
@@ -1376,7 +1376,7 @@ internal static unsafe autodesk.cloudplatform.package.InstanceTreeNode*** adu(st
     return (autodesk.cloudplatform.package.InstanceTreeNode***) result;
 }
 
-internal static void adz(ref string strUnresolved, ref string strResolved, string strRootDir) {
+internal static void ConvertTextureToPng(ref string strUnresolved, ref string strResolved, string strRootDir) {
     string targetPath;
     int suffix;
     string ext;
@@ -1439,7 +1439,7 @@ internal static extern unsafe bool are(char* p0);
 [System.Security.SuppressUnmanagedCodeSecurity()]
 internal static extern unsafe void arf(sbyte* p0);
 
-internal static void aea(ref string strUnresolved, ref string strResolved, string strRootDir, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bUserSupplied) {
+internal static void ResolveTexturePath(ref string strUnresolved, ref string strResolved, string strRootDir, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bUserSupplied) {
     string lowerUnresolved = strUnresolved.ToLower();
     string newValue = "/";
     string oldValue = "\\";
@@ -1472,7 +1472,7 @@ internal static void aea(ref string strUnresolved, ref string strResolved, strin
         return;
     }
 
-    adz(ref strUnresolved, ref strResolved, strRootDir);
+    ConvertTextureToPng(ref strUnresolved, ref strResolved, strRootDir);
 }
 
 internal static unsafe void aed(std.fo* self) {
@@ -1721,7 +1721,7 @@ internal static extern unsafe bool arc(autodesk.platform.core.@string.UTF8String
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool aik(Autodesk.Revit.DB.Color color) {
+internal static bool IsColorValid(Autodesk.Revit.DB.Color color) {
     int result;
     if ((object) color != null && color.IsValid) {
         result = 1;
@@ -1735,7 +1735,7 @@ internal static bool aik(Autodesk.Revit.DB.Color color) {
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool ail(byte transparency) {
+internal static bool HasTransparency(byte transparency) {
     int result;
     if (transparency != 0) {
         result = 1;
@@ -1749,7 +1749,7 @@ internal static bool ail(byte transparency) {
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool aim(Autodesk.Revit.DB.Color color1, Autodesk.Revit.DB.Color color2) {
+internal static bool AreColorsEqual(Autodesk.Revit.DB.Color color1, Autodesk.Revit.DB.Color color2) {
     if (object.Equals(color1, color2)) {
         return true;
     }
@@ -1782,7 +1782,7 @@ internal static bool aim(Autodesk.Revit.DB.Color color1, Autodesk.Revit.DB.Color
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-internal static bool ain(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
+internal static bool IsSurfacePatternVisible(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
     int result;
     if ((object) ovgs != null && (ovgs.IsSurfaceForegroundPatternVisible || ovgs.IsSurfaceBackgroundPatternVisible)) {
         result = 1;
@@ -1794,9 +1794,9 @@ internal static bool ain(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
     return (byte) result != 0;
 }
 
-internal static Autodesk.Revit.DB.Color aio(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
+internal static Autodesk.Revit.DB.Color GetSurfacePatternColor(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
     Autodesk.Revit.DB.Color result = null;
-    if (ain(ovgs)) {
+    if (IsSurfacePatternVisible(ovgs)) {
         result = ((!ovgs.IsSurfaceForegroundPatternVisible) ? ovgs.SurfaceBackgroundPatternColor : ovgs.SurfaceForegroundPatternColor);
     }
 

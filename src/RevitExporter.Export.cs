@@ -181,10 +181,10 @@ namespace RVT2LMV
 			{
 				for (int idx = 0; idx < 2; idx++)
 				{
-					Plane face = Module1.acz(localSectionBox, dim, idx);
+					Plane face = Module1.GetBoundingBoxFacePlane(localSectionBox, dim, idx);
 					for (int e = 0; e < edges.GetLength(0); e++)
 					{
-						XYZ point = Module1.adb(face, Line.CreateBound(corners[edges[e, 0]], corners[edges[e, 1]]));
+						XYZ point = Module1.IntersectPlaneWithLine(face, Line.CreateBound(corners[edges[e, 0]], corners[edges[e, 1]]));
 						if (point != null && IsInside(localSectionBox, point, dim))
 							return true;
 					}
@@ -192,7 +192,7 @@ namespace RVT2LMV
 			}
 
 			// A box around the whole section box crosses all of its faces.
-			return IsInside(bb, Module1.acx(m_sectionBox), -1);
+			return IsInside(bb, Module1.GetBoundingBoxCenter(m_sectionBox), -1);
 		}
 
 		/// <summary>

@@ -539,7 +539,7 @@ namespace RVT2LMV
 						// Small nonzero expansion factor adjusts for imprecise intersection calc
 						// Note: that we don't really care if we are just outside the box, so this adjustment has no ill effect.
 						// For example, our cut is at min height, and we have geometry at same height or 1.001 ft below.
-						Module1.adc(bb, 1e-8);
+						Module1.ExpandBoundingBox(bb, 1e-8);
 
 						isCut = IsBoundingBoxIntersectWithSectionBox(bb);
 
