@@ -1193,9 +1193,8 @@ internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
 internal static Autodesk.Revit.DB.XYZ GetBoundingBoxCenter(Autodesk.Revit.DB.BoundingBoxXYZ bbox) {
     Autodesk.Revit.DB.XYZ minPoint = bbox.get_Bounds(0);
-    Autodesk.Revit.DB.XYZ point;
     Autodesk.Revit.DB.XYZ maxPoint = bbox.get_Bounds(1);
-    point = minPoint.Add(maxPoint).Divide(2.0);
+    Autodesk.Revit.DB.XYZ point = minPoint.Add(maxPoint).Divide(2.0);
     return bbox.Transform.OfPoint(point);
 }
 
@@ -1220,9 +1219,8 @@ internal static extern unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
 internal static Autodesk.Revit.DB.Plane GetBoundingBoxFacePlane(Autodesk.Revit.DB.BoundingBoxXYZ bbox, int dim, int idx) {
-    Autodesk.Revit.DB.XYZ normal;
     Autodesk.Revit.DB.XYZ origin = null;
-    normal = null;
+    Autodesk.Revit.DB.XYZ normal = null;
     double boundValue = bbox.get_Bounds(idx)[dim];
     switch (dim) {
         case 0: {
@@ -1251,8 +1249,7 @@ internal static Autodesk.Revit.DB.Plane GetBoundingBoxFacePlane(Autodesk.Revit.D
     }
 
     normal = normal.Multiply(sign);
-    Autodesk.Revit.DB.Transform transform;
-    transform = bbox.Transform;
+    Autodesk.Revit.DB.Transform transform = bbox.Transform;
     origin = transform.OfPoint(origin);
     normal = transform.OfVector(normal);
     return Autodesk.Revit.DB.Plane.CreateByNormalAndOrigin(normal, origin);
@@ -1261,36 +1258,22 @@ internal static Autodesk.Revit.DB.Plane GetBoundingBoxFacePlane(Autodesk.Revit.D
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static bool IsParameterInLineBounds(Autodesk.Revit.DB.Line line, double param) {
-    if (!((Autodesk.Revit.DB.Curve)line).IsBound) {
+    if (!line.IsBound) {
         return true;
     }
 
-    int result;
-    double endParameter;
-    double startParameter = ((Autodesk.Revit.DB.Curve)line).GetEndParameter(0) - 1E-09;
-    endParameter = ((Autodesk.Revit.DB.Curve)line).GetEndParameter(1) + 1E-09;
-    if (startParameter <= param && param <= endParameter) {
-        result = 1;
-    }
-    else {
-        result = 0;
-    }
-
-    return (byte) result != 0;
+    double startParameter = line.GetEndParameter(0) - 1E-09;
+    double endParameter = line.GetEndParameter(1) + 1E-09;
+    return startParameter <= param && param <= endParameter;
 }
 
 internal static Autodesk.Revit.DB.XYZ IntersectPlaneWithLine(Autodesk.Revit.DB.Plane plane, Autodesk.Revit.DB.Line line) {
     Autodesk.Revit.DB.XYZ origin = plane.Origin;
-    double numerator;
     Autodesk.Revit.DB.XYZ normal = plane.Normal;
     Autodesk.Revit.DB.XYZ offset = origin - line.Origin;
     double denominator = normal.DotProduct(line.Direction);
-    numerator = normal.DotProduct(offset);
+    double numerator = normal.DotProduct(offset);
     if (System.Math.Abs(denominator) <= 1E-09) {
-        if (System.Math.Abs(numerator) <= 1E-09) {
-            return null;
-        }
-
         return null;
     }
 
@@ -1298,13 +1281,12 @@ internal static Autodesk.Revit.DB.XYZ IntersectPlaneWithLine(Autodesk.Revit.DB.P
         return null;
     }
 
-    return ((Autodesk.Revit.DB.Curve)line).Evaluate(numerator / denominator, false);
+    return line.Evaluate(numerator / denominator, false);
 }
 
 internal static void ExpandBoundingBox(Autodesk.Revit.DB.BoundingBoxXYZ bbox, double extendValue) {
-    Autodesk.Revit.DB.XYZ maxPoint;
     Autodesk.Revit.DB.XYZ minPoint = bbox.get_Bounds(0);
-    maxPoint = bbox.get_Bounds(1);
+    Autodesk.Revit.DB.XYZ maxPoint = bbox.get_Bounds(1);
     bbox.set_Bounds(0, new Autodesk.Revit.DB.XYZ(minPoint.X - extendValue, minPoint.Y - extendValue, minPoint.Z - extendValue));
     bbox.set_Bounds(1, new Autodesk.Revit.DB.XYZ(maxPoint.X + extendValue, maxPoint.Y + extendValue, maxPoint.Z + extendValue));
 }
@@ -1387,8 +1369,6 @@ internal static void ConvertTextureToPng(ref string strUnresolved, ref string st
     string fileNameWithoutExtension = System.IO.Path.GetFileNameWithoutExtension(strUnresolved);
     string extension = System.IO.Path.GetExtension(strUnresolved);
     System.Collections.Generic.KeyValuePair<string, string> mapping;
-    int height;
-    int width;
     string directoryName = System.IO.Path.GetDirectoryName(strUnresolved);
     ext = ".png";
     if (string.Compare(extension, ext, true) != 0) {
@@ -1404,9 +1384,7 @@ internal static void ConvertTextureToPng(ref string strUnresolved, ref string st
                 } while (System.IO.File.Exists(targetPath + ext));
                 targetPath = targetPath + ext;
                 bitmap = new System.Drawing.Bitmap(image);
-                height = ((System.Drawing.Image)bitmap).Height;
-                width = ((System.Drawing.Image)bitmap).Width;
-                rect = new System.Drawing.Rectangle(0, 0, width, height);
+                rect = new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height);
                 System.Drawing.Image converted = bitmap.Clone(rect, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 converted.Save(targetPath);
                 converted.Dispose();
@@ -1440,13 +1418,9 @@ internal static extern unsafe bool are(char* p0);
 internal static extern unsafe void arf(sbyte* p0);
 
 internal static void ResolveTexturePath(ref string strUnresolved, ref string strResolved, string strRootDir, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bUserSupplied) {
-    string lowerUnresolved = strUnresolved.ToLower();
-    string newValue = "/";
-    string oldValue = "\\";
-    strUnresolved = lowerUnresolved.Replace(oldValue, newValue);
-    string lowerResolved = strResolved.ToLower();
-    strResolved = lowerResolved;
-    if (System.IO.File.Exists(lowerResolved)) {
+    strUnresolved = strUnresolved.ToLower().Replace("\\", "/");
+    strResolved = strResolved.ToLower();
+    if (System.IO.File.Exists(strResolved)) {
         strResolved = strResolved.Replace("\\", "/");
     }
     else {
@@ -1722,29 +1696,13 @@ internal static extern unsafe bool arc(autodesk.platform.core.@string.UTF8String
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static bool IsColorValid(Autodesk.Revit.DB.Color color) {
-    int result;
-    if ((object) color != null && color.IsValid) {
-        result = 1;
-    }
-    else {
-        result = 0;
-    }
-
-    return (byte) result != 0;
+    return (object) color != null && color.IsValid;
 }
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static bool HasTransparency(byte transparency) {
-    int result;
-    if (transparency != 0) {
-        result = 1;
-    }
-    else {
-        result = 0;
-    }
-
-    return (byte) result != 0;
+    return transparency != 0;
 }
 
 [return:
@@ -1754,44 +1712,15 @@ internal static bool AreColorsEqual(Autodesk.Revit.DB.Color color1, Autodesk.Rev
         return true;
     }
 
-    int result = 0;
-    int isFirstValid;
-    if ((object) color1 != null && color1.IsValid) {
-        isFirstValid = 1;
-    }
-    else {
-        isFirstValid = 0;
-    }
-
-    if ((byte) isFirstValid != 0) {
-        int isSecondValid;
-        if ((object) color2 != null && color2.IsValid) {
-            isSecondValid = 1;
-        }
-        else {
-            isSecondValid = 0;
-        }
-
-        if ((byte) isSecondValid != 0 && color1.Blue == color2.Blue && color1.Red == color2.Red && color1.Green == color2.Green) {
-            result = 1;
-        }
-    }
-
-    return (byte) result != 0;
+    bool isFirstValid = (object) color1 != null && color1.IsValid;
+    bool isSecondValid = (object) color2 != null && color2.IsValid;
+    return isFirstValid && isSecondValid && color1.Blue == color2.Blue && color1.Red == color2.Red && color1.Green == color2.Green;
 }
 
 [return:
     System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 internal static bool IsSurfacePatternVisible(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
-    int result;
-    if ((object) ovgs != null && (ovgs.IsSurfaceForegroundPatternVisible || ovgs.IsSurfaceBackgroundPatternVisible)) {
-        result = 1;
-    }
-    else {
-        result = 0;
-    }
-
-    return (byte) result != 0;
+    return (object) ovgs != null && (ovgs.IsSurfaceForegroundPatternVisible || ovgs.IsSurfaceBackgroundPatternVisible);
 }
 
 internal static Autodesk.Revit.DB.Color GetSurfacePatternColor(Autodesk.Revit.DB.OverrideGraphicSettings ovgs) {
