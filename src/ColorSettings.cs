@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using System;
 using System.Linq;
 using System.Text;
-using RVT2LMV;
 
 namespace RVT2LMV
 {

@@ -60,7 +60,7 @@ public partial class MaterialManager : IDisposable
       //add a mesh to represent point
       ExtractorToolkitInterop.Color pointGeometryColor = new ExtractorToolkitInterop.Color(0.0f, 1.0f, 0.0f, 1.0f);
       {
-        System.ValueType colorValueType = (System.ValueType)pointGeometryColor;
+        System.ValueType colorValueType = pointGeometryColor;
         Autodesk.Revit.DB.ElementId materialElement = Autodesk.Revit.DB.ElementId.InvalidElementId;
         this.AddSimpleMaterial(materialElement, colorValueType);
         m_indexForDefaultLineMaterial = this.m_currentIndex;
@@ -69,7 +69,7 @@ public partial class MaterialManager : IDisposable
       // add a default color
       ExtractorToolkitInterop.Color defaultColor3D = new ExtractorToolkitInterop.Color(0.4f, 0.4f, 0.4f, 1.0f);
       {
-          System.ValueType colorValueType = (System.ValueType)(defaultColor3D);
+          System.ValueType colorValueType = defaultColor3D;
           Autodesk.Revit.DB.ElementId materialElement = new Autodesk.Revit.DB.ElementId(RevitIdUtils.ElementIdToInt64(ElementId.InvalidElementId) + 1);
           this.AddSimpleMaterial(materialElement, colorValueType);
           m_indexForDefault3DMaterial = this.m_currentIndex;
@@ -97,9 +97,8 @@ public partial class MaterialManager : IDisposable
       else
       {
         Autodesk.Revit.DB.Visual.Asset appearanceAsset;
-        Autodesk.Revit.DB.ElementId matId = Autodesk.Revit.DB.ElementId.InvalidElementId;
 
-        if (matId != node.MaterialId)
+        if (node.MaterialId != Autodesk.Revit.DB.ElementId.InvalidElementId)
         {
           if (node.HasOverriddenAppearance)
           {

@@ -670,8 +670,7 @@ namespace RVT2LMV
 						m_currentInstanceGeometry.ElementId = RevitIdUtils.ElementIdToInt64(elementId);
 						m_currentInstanceGeometry.UniqueId = m_currElem.UniqueId;
 
-						InstanceGeometry inst = m_currentInstanceGeometry as InstanceGeometry;
-						if (inst != null && InstanceGeometry.IsValid(inst))
+						if (InstanceGeometry.IsValid(m_currentInstanceGeometry))
 						{
 							WriteInstanceGeometryIntoLMV(m_currElem, m_currentInstanceGeometry);
 						}

@@ -45,7 +45,7 @@ namespace RVT2LMV
     [return: MarshalAs(UnmanagedType.U1)]
     public bool IsValid()
     {
-      return true && null != vertices && null != facets && (true && 2 < vertices.Count) && 0 < facets.Count;
+      return null != vertices && null != facets && 2 < vertices.Count && 0 < facets.Count;
     }
   }
 
@@ -439,17 +439,17 @@ namespace RVT2LMV
     public IList<InstanceGeometry> SubInstances { get { return m_subGeometries; } }
     public SpatialTriMesh SpatialMesh { get { return m_SpatialMesh; } }
 
-    public void AppendMesh(int materailIndx, Autodesk.Revit.DB.PolymeshTopology node)
+    public void AppendMesh(int materialIndex, Autodesk.Revit.DB.PolymeshTopology node)
     {
-      if (m_geometry.ContainsKey((uint)materailIndx))
+      if (m_geometry.ContainsKey((uint)materialIndex))
       {
-        m_geometry[(uint)materailIndx].AppendMesh(node);
+        m_geometry[(uint)materialIndex].AppendMesh(node);
       }
       else
       {
         TriMesh mesh = new TriMesh();
         mesh.AppendMesh(node);
-        m_geometry.Add((uint)materailIndx, mesh);
+        m_geometry.Add((uint)materialIndex, mesh);
       }
       System.GC.KeepAlive(this);
     }
@@ -471,11 +471,11 @@ namespace RVT2LMV
       bool childrenInstanceValid = false;
       foreach (InstanceGeometry subInstance in instance.m_subGeometries)
       {
-        childrenInstanceValid = IsValid(subInstance) ? true : false;
+        childrenInstanceValid = IsValid(subInstance);
         if (childrenInstanceValid)
           break;
       }
-      return instance.IsValid() || childrenInstanceValid ? true : false;
+      return instance.IsValid() || childrenInstanceValid;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

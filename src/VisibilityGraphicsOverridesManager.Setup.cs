@@ -5,7 +5,7 @@ namespace RVT2LMV
 {
     public partial class VisibilityGraphicsOverridesManager
     {
-        private void InternalSetupForCateoryOverride(View view, List<Document> documents)
+        private void InternalSetupForCategoryOverride(View view, List<Document> documents)
         {
             foreach (Document document in documents)
             {

@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
-using RVT2LMV;
 
 namespace RVT2LMV
 {
@@ -74,12 +73,11 @@ namespace RVT2LMV
 
         private void InternalSetup(View view)
         {
-            var uti = RVT2LMV.RvtExtractorUtils.REUtils.Instance();
-            List<Document> linkedDocuments = uti.GetLinkedDocuments(m_dbDocument);
+            List<Document> linkedDocuments = RvtExtractorUtils.REUtils.Instance().GetLinkedDocuments(m_dbDocument);
             linkedDocuments.Add(m_dbDocument);
 
             // firstly, build the setup for category override
-            InternalSetupForCateoryOverride(view, linkedDocuments);
+            InternalSetupForCategoryOverride(view, linkedDocuments);
 
             // secondly, build the setup for filter override
             InternalSetupForFilterOverride(view, linkedDocuments);
@@ -104,7 +102,6 @@ namespace RVT2LMV
                     continue;
                 }
                 var overrideSettings = view.GetElementOverrides(id);
-                bestColorSettings = null;
                 if (ColorSettings.ReadFromOverrideGraphicSettings(overrideSettings, out bestColorSettings))
                 {
                     AddOrUpdateColorForElement(element.UniqueId, bestColorSettings);
@@ -118,9 +115,9 @@ namespace RVT2LMV
                     if ((bestColorSettings = GetColorForElement(element.UniqueId)) != null && bestColorSettings.GetTransparency() > 0)
                     {
                         ColorSettings elementXRayStyle = new ColorSettings(overrideSettings.SurfaceForegroundPatternColor, bestColorSettings.GetTransparency());
-                        string sha256 = elementXRayStyle.ToString();
-                        m_colorSettingsMap[sha256] = elementXRayStyle;
-                        m_element2ColorSettings[element.UniqueId] = sha256;
+                        string colorKey = elementXRayStyle.ToString();
+                        m_colorSettingsMap[colorKey] = elementXRayStyle;
+                        m_element2ColorSettings[element.UniqueId] = colorKey;
                     }
                     else
                     {
@@ -148,19 +145,18 @@ namespace RVT2LMV
             {
                 foundElementColor = new ColorSettings(color.GetColor(), color.GetTransparency());
             }
-            string sha256 = foundElementColor.ToString();
-            m_colorSettingsMap[sha256] = foundElementColor;
-            m_element2ColorSettings[elementUniqueId] = sha256;
+            string colorKey = foundElementColor.ToString();
+            m_colorSettingsMap[colorKey] = foundElementColor;
+            m_element2ColorSettings[elementUniqueId] = colorKey;
         }
 
         private ColorSettings GetColorForElement(string elementUniqueId)
         {
             ColorSettings ret = null;
-            string sha256 = null;
-            if (m_element2ColorSettings.TryGetValue(elementUniqueId, out sha256))
+            string colorKey = null;
+            if (m_element2ColorSettings.TryGetValue(elementUniqueId, out colorKey))
             {
-                ret = null;
-                if (m_colorSettingsMap.TryGetValue(sha256, out ret))
+                if (m_colorSettingsMap.TryGetValue(colorKey, out ret))
                 {
                     return ret;
                 }
