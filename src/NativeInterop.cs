@@ -7,7 +7,7 @@ namespace RVT2LMV
 	/// <summary>
 	/// Stack of instance tree nodes opened for links: the last one is the parent of the nodes being written.
 	/// </summary>
-	public unsafe struct DbFalsePtrStack
+	public unsafe struct NodeStack
 	{
 		public InstanceTreeNode** m_items;
 		public int m_count;
@@ -19,7 +19,7 @@ namespace RVT2LMV
 	/// </summary>
 	public struct NodeStacks
 	{
-		public DbFalsePtrStack m_falsePtrsStack;
+		public NodeStack m_linkNodes;
 	}
 
 	/// <summary>
@@ -30,25 +30,25 @@ namespace RVT2LMV
 		/// <summary>
 		/// The tessellation resolution of mesh primitives.
 		/// </summary>
-		public static float mesh_prim_d = 0.0025f;
+		public static float MeshResolution = 0.0025f;
 
-		public static void mesh_prim_set_d__set(float d)
+		public static void SetMeshResolution(float resolution)
 		{
-			mesh_prim_d = d;
+			MeshResolution = resolution;
 		}
 
-		public static void AfxNodeStacks_Destruct(NodeStacks* nodeStacks)
+		public static void DestructNodeStacks(NodeStacks* nodeStacks)
 		{
-			Marshal.FreeHGlobal((IntPtr)nodeStacks->m_falsePtrsStack.m_items);
+			Marshal.FreeHGlobal((IntPtr)nodeStacks->m_linkNodes.m_items);
 			*nodeStacks = default(NodeStacks);
 		}
 
-		public static void nodestacks_delete(NodeStacks* nodeStacks)
+		public static void DeleteNodeStacks(NodeStacks* nodeStacks)
 		{
 			Marshal.FreeHGlobal((IntPtr)nodeStacks);
 		}
 
-		public static void DbFalsePtr_push_back(DbFalsePtrStack* stack, InstanceTreeNode* node)
+		public static void PushNode(NodeStack* stack, InstanceTreeNode* node)
 		{
 			if (stack->m_count == stack->m_capacity)
 			{
@@ -59,12 +59,12 @@ namespace RVT2LMV
 			stack->m_items[stack->m_count++] = node;
 		}
 
-		public static void DbFalsePtr_pop_back_all(DbFalsePtrStack* stack)
+		public static void PopAllNodes(NodeStack* stack)
 		{
 			stack->m_count = 0;
 		}
 
-		public static void pcp_node_HandleEnt_Assign(InstanceTreeNode* node, ulong dbId)
+		public static void SetNodeDbId(InstanceTreeNode* node, ulong dbId)
 		{
 			node->SetDbId(dbId);
 		}

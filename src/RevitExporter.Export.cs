@@ -23,7 +23,7 @@ namespace RVT2LMV
 			m_symbolGeometry = new Dictionary<string, SymbolGeometry>();
 			m_sceneBboxMin = new Float3(float.MaxValue, float.MaxValue, float.MaxValue);
 			m_sceneBboxMax = new Float3(-float.MaxValue, -float.MaxValue, -float.MaxValue);
-			m_defaultResabs = NativeInterop.mesh_prim_d;
+			m_defaultResabs = NativeInterop.MeshResolution;
 
 			m_nodeStacks = (NodeStacks*)Marshal.AllocHGlobal(sizeof(NodeStacks));
 			*m_nodeStacks = default(NodeStacks);
@@ -139,7 +139,7 @@ namespace RVT2LMV
 				m_instanceGeometries.Push(m_currentInstanceGeometry);
 
 				InstanceTreeNode* pLinkNode = GetCurrentParentNode()->AddChild(m_currElem.Name, ToArray(node.GetTransform()));
-				NativeInterop.DbFalsePtr_push_back(&m_nodeStacks->m_falsePtrsStack, pLinkNode);
+				NativeInterop.PushNode(&m_nodeStacks->m_linkNodes, pLinkNode);
 
 				Log.DebugFormat("RVT2LMV::RevitExporter::OnLinkBegin of document {0}", node.GetDocument().PathName);
 			}
@@ -338,7 +338,7 @@ namespace RVT2LMV
 		/// </summary>
 		private unsafe InstanceTreeNode* GetCurrentParentNode()
 		{
-			DbFalsePtrStack* stack = &m_nodeStacks->m_falsePtrsStack;
+			NodeStack* stack = &m_nodeStacks->m_linkNodes;
 			return stack->m_count > 0 ? stack->m_items[stack->m_count - 1] : m_treeRoot;
 		}
 

@@ -210,11 +210,11 @@ namespace RVT2LMV
 		{
 			if (m_nodeStacks != null)
 			{
-				NativeInterop.AfxNodeStacks_Destruct(m_nodeStacks);
-				NativeInterop.nodestacks_delete(m_nodeStacks);
+				NativeInterop.DestructNodeStacks(m_nodeStacks);
+				NativeInterop.DeleteNodeStacks(m_nodeStacks);
 			}
 
-			NativeInterop.mesh_prim_set_d__set(m_defaultResabs);
+			NativeInterop.SetMeshResolution(m_defaultResabs);
 
 			GC.KeepAlive(this);
 		}
@@ -515,7 +515,7 @@ namespace RVT2LMV
 			}
 			else
 			{
-				NativeInterop.pcp_node_HandleEnt_Assign(pNode, (ulong)dbID);
+				NativeInterop.SetNodeDbId(pNode, (ulong)dbID);
 
 				// Add viewable relationship
 				m_dbManager.AddViewableToElement(m_viewUniqueId, uniqueId);
@@ -603,7 +603,7 @@ namespace RVT2LMV
 		{
 			using (AccumulativeLogTimer.Accumulator time = new AccumulativeLogTimer.Accumulator("RVT2LMV::RevitExporter::OnViewEnd"))
 			{
-				NativeInterop.DbFalsePtr_pop_back_all(&m_nodeStacks->m_falsePtrsStack);
+				NativeInterop.PopAllNodes(&m_nodeStacks->m_linkNodes);
 				Log.DebugFormat("RVT2LMV::RevitExporter::OnViewEnd {0}", elementId);
 			}
 			GC.KeepAlive(this);
@@ -799,7 +799,7 @@ namespace RVT2LMV
 		{
 			using (AccumulativeLogTimer.Accumulator time = new AccumulativeLogTimer.Accumulator("RVT2LMV::RevitExporter::OnLinkEnd"))
 			{
-				NativeInterop.DbFalsePtr_pop_back_all(&m_nodeStacks->m_falsePtrsStack);
+				NativeInterop.PopAllNodes(&m_nodeStacks->m_linkNodes);
 
 				m_linkedDocs.Pop();
 				m_links.Pop();
