@@ -1,6 +1,6 @@
 // Stand-in for the native runtime that Module1 declares: the C++ standard library's instantiations
 // (std), cJSON, the property database (pdb, sdb), the C++/CLI start-up support (d, f, hl) and CRT
-// structures. Opaque declarations: nothing here is reached by a job.
+// structures. Opaque declarations: nothing here is reached by an export.
 using System;
 
 public struct cJSON { }
