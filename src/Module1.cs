@@ -1712,9 +1712,7 @@ internal static bool AreColorsEqual(Autodesk.Revit.DB.Color color1, Autodesk.Rev
         return true;
     }
 
-    bool isFirstValid = (object) color1 != null && color1.IsValid;
-    bool isSecondValid = (object) color2 != null && color2.IsValid;
-    return isFirstValid && isSecondValid && color1.Blue == color2.Blue && color1.Red == color2.Red && color1.Green == color2.Green;
+    return IsColorValid(color1) && IsColorValid(color2) && color1.Blue == color2.Blue && color1.Red == color2.Red && color1.Green == color2.Green;
 }
 
 [return:
